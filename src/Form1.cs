@@ -20,6 +20,11 @@ namespace WindowsFormsApplication1
         private void button1_Click(object sender, EventArgs e)
         {
             string path = folderBrowserDialog1.SelectedPath;
+            if (string.IsNullOrEmpty(path))
+            {
+                MessageBox.Show("请先选择文件所目录");
+                return;
+            }
             var fileNames = System.IO.Directory.GetFiles(path);
             string words;
             Dictionary<string, string> dic = new Dictionary<string, string>();

@@ -93,6 +93,10 @@ namespace WindowsFormsApplication1
             Assert.Equal("高兴的人", Read(path, "高兴.TXT"));
             Assert.Equal("漂亮又高兴", Read(path, "笔记.txt"));
             Assert.Equal("美丽", Read(path, "美丽.dat"));
+            // With no folder chosen it asks for one instead of failing.
+            var form = Open();
+            Assert.True(ClickAndCloseDialog(form, "btExe"));
+            form.Close();
         }
 
         [Fact]
