@@ -39,7 +39,7 @@ namespace WindowsFormsApplication1
             this.btExe.TabIndex = 2;
             this.btExe.Text = "开始伪原创";
             this.btExe.UseVisualStyleBackColor = true;
-            this.btExe.Click += new System.EventHandler(this.button1_Click);
+            this.btExe.Click += new System.EventHandler(this.btExe_Click);
             // 
             // webBrowser1
             // 

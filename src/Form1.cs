@@ -17,7 +17,7 @@ namespace WindowsFormsApplication1
             folderBrowserDialog1.ShowDialog();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btExe_Click(object sender, EventArgs e)
         {
             string path = folderBrowserDialog1.SelectedPath;
             if (string.IsNullOrEmpty(path))
