@@ -38,13 +38,13 @@ namespace WindowsFormsApplication1
             for (int j = 0; j < lines.Length; j++)
             {
                 // Greedy groups split at the last arrow: "a→b→c" gives key "a→b" and value "c".
-                var line = System.Text.RegularExpressions.Regex.Match(lines[j], @"(.+)→(.+)");
-                var all = line.Groups[1].Value;
-                var newWords = line.Groups[2].Value;
+                var match = Regex.Match(lines[j], @"(.+)→(.+)");
+                var oldWords = match.Groups[1].Value;
+                var newWords = match.Groups[2].Value;
                 // The first pair for a key wins, and lines without an arrow are skipped.
-                if (line.Success && !dic.ContainsKey(all))
+                if (match.Success && !dic.ContainsKey(oldWords))
                 {
-                    dic.Add(all, newWords);
+                    dic.Add(oldWords, newWords);
                 }
             }
             foreach (var fileName in fileNames)
